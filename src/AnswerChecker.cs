@@ -12,8 +12,13 @@ public class AnswerChecker : MonoBehaviour {
 
     public void Prosses()
     {
-        // int.Parse throws on empty, non-numeric or out-of-range text, and then no panel changes.
-        int t = int.Parse(input1.text);
+        // Empty, non-numeric or out-of-range text is a wrong answer.
+        int t;
+        if (!int.TryParse(input1.text, out t))
+        {
+            WrongAnswerPanel.SetActive(true);
+            return;
+        }
         // Echoes the parsed value, so "007" shows as "7".
         inText.text = t.ToString();
 

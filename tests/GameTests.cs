@@ -28,6 +28,9 @@ public class GameTests
         checker.CorrectAnswer = 7;
         checker.ContinueButton = Hidden();
         checker.WrongAnswerPanel = Hidden();
+        checker.input1.text = "";
+        checker.Prosses();
+        Assert.True(checker.WrongAnswerPanel.activeSelf);
         checker.input1.text = "8";
         checker.Prosses();
         Assert.Equal(new[] { false, true }, States(checker.ContinueButton, checker.WrongAnswerPanel));
