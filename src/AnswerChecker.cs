@@ -13,16 +13,16 @@ public class AnswerChecker : MonoBehaviour {
     public void Prosses()
     {
         // Empty, non-numeric or out-of-range text is a wrong answer.
-        int t;
-        if (!int.TryParse(input1.text, out t))
+        int answer;
+        if (!int.TryParse(input1.text, out answer))
         {
             WrongAnswerPanel.SetActive(true);
             return;
         }
         // Echoes the parsed value, so "007" shows as "7".
-        inText.text = t.ToString();
+        inText.text = answer.ToString();
 
-        if (t == CorrectAnswer)
+        if (answer == CorrectAnswer)
         {
             WrongAnswerPanel.SetActive(false);
             ContinueButton.SetActive(true);
